@@ -2,6 +2,7 @@ using GalaSoft.MvvmLight;
 using TestVoiceCommand.Model;
 using GalaSoft.MvvmLight.CommandWpf;
 using System;
+using System.ComponentModel;
 using System.Diagnostics;
 using System.Windows.Controls;
 using System.Windows.Media;
@@ -87,7 +88,14 @@ namespace TestVoiceCommand.ViewModel
                 {
                     var pieces = strArg.Split(' ');
                     var lastPiece = pieces[pieces.Length - 1];
-                    var brush = stringToBrushConverter.ConvertFromString(lastPiece) as Brush;
+                    Brush brush = null;
+                    try
+                    {
+                        brush = stringToBrushConverter.ConvertFromString(lastPiece) as Brush;
+                    }
+                    catch (FormatException)
+                    {
+                    }
                     if (brush != null)
                         WindowColor = brush;
                 }
@@ -95,7 +103,14 @@ namespace TestVoiceCommand.ViewModel
 
             OpenApp = new RelayCommand<string>((string stringArg) => {
 
-                Process.Start(stringArg.Replace("Open", string.Empty).Trim());
+                try
+                {
+                    Process.Start(stringArg.Replace("Open", string.Empty).Trim());
+                }
+                catch (Win32Exception exception)
+                {
+                    MessengerInstance.Send<Exception>(exception);
+                }
             });
 
             OpenDotCom = new RelayCommand<string>((string stringArg) => {
@@ -104,7 +119,14 @@ namespace TestVoiceCommand.ViewModel
                 if (list.Length > 1)
                 {
                     string url = string.Format("www.{0}.com", list[1]);
-                    Process.Start("IExplore.exe", url);
+                    try
+                    {
+                        Process.Start("IExplore.exe", url);
+                    }
+                    catch (Win32Exception exception)
+                    {
+                        MessengerInstance.Send<Exception>(exception);
+                    }
                 }
             });
 
